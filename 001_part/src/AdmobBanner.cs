@@ -1,6 +1,8 @@
 using UnityEngine;
 [System.Serializable]
 public partial class AdmobBanner : MonoBehaviour {
+public string publisherId, testDevice;
+public float refreshRate;
 public AdmobBanner() {
 publisherId = "YOUR_ADMOB_AD_UNIT_ID";
 refreshRate = 60.0f;
