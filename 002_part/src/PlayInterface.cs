@@ -13,6 +13,7 @@ public class PlayInterface : MonoBehaviour
 	void Start () 
     {
         money = 0;
+        You_Need_Update_Textes_Matherfucker = true;
 
         LAVANDA.fontSize = Screen.height / 15;
 
