@@ -52,7 +52,7 @@ public class ScreenTests : HostTest
     [InlineData(180, 340, 10000, "BOW4")]
     [InlineData(340, 340, 20000, "BOW5")]
     [InlineData(500, 340, 50000, "BOW6")]
-    public void ABowIsBoughtForItsCostAndNotForLess(int x, int y, int cost, string bow)
+    public void ABowIsBoughtOnceForItsCostAndNotForLess(int x, int y, int cost, string bow)
     {
         Global.MONEY = cost - 1;
         Host.Load("weapon");
@@ -63,6 +63,9 @@ public class ScreenTests : HostTest
         Host.Run($"click {x} {y}");
         Assert.Equal(1, PlayerPrefs.GetInt(bow));
         Assert.Equal(0, Global.MONEY);
+        Global.MONEY = cost;
+        Host.Run($"click {x} {y}");
+        Assert.Equal(cost, Global.MONEY);
     }
 
     [Fact]

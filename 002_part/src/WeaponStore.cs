@@ -161,35 +161,35 @@ public class WeaponStore : MonoBehaviour
             Global.MONEY = Global.MONEY;
             MONEY.text = Global.MONEY.ToString();
         }
-        if (GUI.Button(new Rect(w * 0.380f, h * 0.40f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 1000)
+        if (GUI.Button(new Rect(w * 0.380f, h * 0.40f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 1000 && Global.BOW2 == 0)
         {
             Global.BOW2 = 1;
             Global.MONEY -= 1000;
             MONEY.text = Global.MONEY.ToString();
             frame2.enabled = true;
         }
-        if (GUI.Button(new Rect(w * 0.580f, h * 0.40f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 5000)
+        if (GUI.Button(new Rect(w * 0.580f, h * 0.40f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 5000 && Global.BOW3 == 0)
         {
             Global.BOW3 = 1;
             Global.MONEY -= 5000;
             MONEY.text = Global.MONEY.ToString();
             frame3.enabled = true;
         }
-        if (GUI.Button(new Rect(w * 0.170f, h * 0.68f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 10000)
+        if (GUI.Button(new Rect(w * 0.170f, h * 0.68f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 10000 && Global.BOW4 == 0)
         {
             Global.BOW4 = 1;
             Global.MONEY -= 10000;
             MONEY.text = Global.MONEY.ToString();
             frame4.enabled = true;
         }
-        if (GUI.Button(new Rect(w * 0.380f, h * 0.68f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 20000)
+        if (GUI.Button(new Rect(w * 0.380f, h * 0.68f, w * 0.09f, h * 0.06f), string.Empty) && Global.MONEY >= 20000 && Global.BOW5 == 0)
         {
             Global.BOW5 = 1;
             Global.MONEY -= 20000;
             MONEY.text = Global.MONEY.ToString();
             frame5.enabled = true;
         }
-        if (GUI.Button(new Rect(w * 0.580f, h * 0.68f, w * 0.090f, h * 0.06f), string.Empty) && Global.MONEY >= 50000)
+        if (GUI.Button(new Rect(w * 0.580f, h * 0.68f, w * 0.090f, h * 0.06f), string.Empty) && Global.MONEY >= 50000 && Global.BOW6 == 0)
         {
             Global.BOW6 = 1;
             Global.MONEY -= 50000;
