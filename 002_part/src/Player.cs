@@ -5,7 +5,7 @@ public class Player : MonoBehaviour
     GameObject BOW;
     public GameObject BOW1, BOW2, BOW3, BOW4, BOW5, BOW6, ARROW;
 
-    Vector3 ARROW_DEFAULT_POSITION, BOW_DEFAUTL_POS;
+    Vector3 ARROW_DEFAULT_POSITION, BOW_DEFAULT_POSITION;
     Quaternion BOW_DEFAULT_ROTATION;
 
     float shootingTimer = 0;
@@ -15,9 +15,9 @@ public class Player : MonoBehaviour
 
     public static Vector3 ArrowPos;
 
-    public static bool IS_SHUT = false;
+    public static bool IS_SHOT = false;
 
-    float vawe = 0;
+    float wave = 0;
 
 
     public static bool isKilled = false;
@@ -25,48 +25,48 @@ public class Player : MonoBehaviour
 	// Use this for initialization
 	void Start () 
     {
-        Object BAR = new Object();
+        Object newBow = new Object();
         if (Global.BOW_SELECTED == 0)
         {
-            BAR = Instantiate(BOW1);
+            newBow = Instantiate(BOW1);
             Global.TIME_TO_SHOT = 1;
             Global.DAMAGE = 1;
         }
         if (Global.BOW_SELECTED == 1)
         {
-            BAR = Instantiate(BOW2);
+            newBow = Instantiate(BOW2);
             Global.TIME_TO_SHOT = 0.92f;
             Global.DAMAGE = 1.5f;
         }
         if (Global.BOW_SELECTED == 2)
         {
-            BAR = Instantiate(BOW3);
+            newBow = Instantiate(BOW3);
             Global.TIME_TO_SHOT = 0.84f;
             Global.DAMAGE = 2;
         }
         if (Global.BOW_SELECTED == 3)
         {
-            BAR = Instantiate(BOW4);
+            newBow = Instantiate(BOW4);
             Global.TIME_TO_SHOT = 0.75f;
             Global.DAMAGE = 3;
         }
         if (Global.BOW_SELECTED == 4)
         {
-            BAR = Instantiate(BOW5);
+            newBow = Instantiate(BOW5);
             Global.TIME_TO_SHOT = 0.66f;
             Global.DAMAGE = 5;
         }
         if (Global.BOW_SELECTED == 5)
         {
-            BAR = Instantiate(BOW6);
+            newBow = Instantiate(BOW6);
             Global.TIME_TO_SHOT = 0.5f;
             Global.DAMAGE = 10;
         }
 
-        BAR.name = "bow";
+        newBow.name = "bow";
 
         BOW = GameObject.Find("bow");
-        BOW_DEFAUTL_POS = BOW.transform.position;
+        BOW_DEFAULT_POSITION = BOW.transform.position;
         BOW_DEFAULT_ROTATION = BOW.transform.rotation;
         ARROW_DEFAULT_POSITION = ARROW.transform.position;
         ARROW.renderer.enabled = false;
@@ -80,17 +80,17 @@ public class Player : MonoBehaviour
         {
             if (shootingTimer == 0)
             {
-                vawe += 0.1f;
+                wave += 0.1f;
             }
-            if (vawe >= Mathf.PI * 2)
+            if (wave >= Mathf.PI * 2)
             {
-                vawe = 0;
+                wave = 0;
             }
-            transform.position = new Vector3(0, 1 + Mathf.Sin(vawe) * 0.05f, -10);
+            transform.position = new Vector3(0, 1 + Mathf.Sin(wave) * 0.05f, -10);
 
             if (shootingTimer == 0)
             {
-                BOW.transform.position = new Vector3(BOW_DEFAUTL_POS.x, BOW_DEFAUTL_POS.y - Mathf.Sin(vawe) * 0.01f, BOW_DEFAUTL_POS.z);
+                BOW.transform.position = new Vector3(BOW_DEFAULT_POSITION.x, BOW_DEFAULT_POSITION.y - Mathf.Sin(wave) * 0.01f, BOW_DEFAULT_POSITION.z);
             }
             if (Input.GetKey(KeyCode.A) || (Input.touches.Length > 0 && Input.touches[0].position.x < Screen.width / 3))
             {
@@ -160,11 +160,11 @@ public class Player : MonoBehaviour
         {
             BOW.transform.Rotate(new Vector3(-0.1f, -3 / (Global.TIME_TO_SHOT + shootingTimer), 0));
             ARROW.transform.position += new Vector3(0, 0, 1);
-            IS_SHUT = true;
+            IS_SHOT = true;
         }
         if (shootingStep == 3)
         {
-            IS_SHUT = false;
+            IS_SHOT = false;
             shootingStep = 0;
             shootingTimer = 0;
             ARROW.renderer.enabled = false;
